@@ -123,7 +123,7 @@ namespace ReportClient.Tests
                         Find<CheckedListBox>(Open, "checkedListBoxClass").SetItemChecked(1, false);
                         Find<Button>(Open, "buttonOK").PerformClick();
                     }
-                    else if (Open != Form)
+                    else if (Open.Modal)
                     {
                         Messages++;
                         Open.Close();
