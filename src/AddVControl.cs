@@ -66,7 +66,7 @@ namespace ReportClient
             int i = listBoxAV.Items.Count - 1;
             if (i != -1)
             {
-                listBoxAV.SelectedItem = listBoxAV.Items[i];
+                listBoxAV.SelectedIndex = i;
             }
         }
 

@@ -63,5 +63,25 @@ namespace ReportClient.Tests
             Assert.Equal(-1, List.SelectedIndex);
             Host.Dispose();
         }
+
+        [Fact]
+        public void AddSelectsTheNewRowEvenUnderAnEarlierName()
+        {
+            DataSet Config = new DataSet();
+            Config.ReadXml(CopyConfig());
+            Form Host = new Form();
+            Host.Controls.Add(new AddVControl(Config));
+            Host.Show();
+            Find<Button>(Host, "buttonAddAV").PerformClick();
+            Find<Button>(Host, "buttonAddAV").PerformClick();
+            Assert.Equal(1, Find<ListBox>(Host, "listBoxAV").SelectedIndex);
+
+            TextBox Nom = Find<TextBox>(Host, "textBoxNomAV");
+            Nom.Text = "Second";
+            Leave(Nom);
+            Assert.Equal("Nouveau", Config.Tables["AV"].Rows[0]["Nom"]);
+            Assert.Equal("Second", Config.Tables["AV"].Rows[1]["Nom"]);
+            Host.Dispose();
+        }
     }
 }
