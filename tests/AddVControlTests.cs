@@ -9,15 +9,22 @@ namespace ReportClient.Tests
 {
     public class AddVControlTests
     {
-        [Fact]
-        public void HandlersEditTheSourceRows()
+        /// <summary>Shows an AddVControl on a copy of the shipped config.</summary>
+        static Form ShowSources(out DataSet Config)
         {
-            DataSet Config = new DataSet();
+            Config = new DataSet();
             Config.ReadXml(CopyConfig());
-            DataTable AV = Config.Tables["AV"];
             Form Host = new Form();
             Host.Controls.Add(new AddVControl(Config));
             Host.Show();
+            return Host;
+        }
+
+        [Fact]
+        public void HandlersEditTheSourceRows()
+        {
+            Form Host = ShowSources(out DataSet Config);
+            DataTable AV = Config.Tables["AV"];
             ListBox List = Find<ListBox>(Host, "listBoxAV");
             TextBox Nom = Find<TextBox>(Host, "textBoxNomAV");
             TextBox RootXml = Find<TextBox>(Host, "textBoxRootXml");
@@ -67,11 +74,7 @@ namespace ReportClient.Tests
         [Fact]
         public void AddSelectsTheNewRowEvenUnderAnEarlierName()
         {
-            DataSet Config = new DataSet();
-            Config.ReadXml(CopyConfig());
-            Form Host = new Form();
-            Host.Controls.Add(new AddVControl(Config));
-            Host.Show();
+            Form Host = ShowSources(out DataSet Config);
             Find<Button>(Host, "buttonAddAV").PerformClick();
             Find<Button>(Host, "buttonAddAV").PerformClick();
             Assert.Equal(1, Find<ListBox>(Host, "listBoxAV").SelectedIndex);

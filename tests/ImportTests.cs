@@ -33,10 +33,10 @@ namespace ReportClient.Tests
             return new Uri(FileName).AbsoluteUri;
         }
 
-        static GeovoileClass Import(string Url, string BoatLastPos)
+        static GeovoileClass Import(string Url, string BoatLastPos, string ClassFilter = "Ultim,Class40")
         {
             GeovoileClass Race = new GeovoileClass("Stub", NewFolder());
-            Race.ClassFilter = "Ultim,Class40";
+            Race.ClassFilter = ClassFilter;
             Race.BoatLastPos = BoatLastPos;
             Race.GetUriData(Url);
             return Race;
@@ -45,9 +45,7 @@ namespace ReportClient.Tests
         [Fact]
         public void ImportFillsBoatsClassesAndTheChosenClassPositions()
         {
-            GeovoileClass Race = new GeovoileClass("Stub", NewFolder());
-            Race.ClassFilter = "Class40";
-            Race.GetUriData(Archive("race.gvl", RaceGvl));
+            GeovoileClass Race = Import(Archive("race.gvl", RaceGvl), "", "Class40");
 
             Assert.Equal(2, Race.Data.Tables["Classes"].Rows.Count);
             Assert.Equal(3, Race.Data.Tables["boats"].Rows.Count);
@@ -99,10 +97,11 @@ namespace ReportClient.Tests
             DataSet Config = new DataSet();
             string ConfigFile = CopyConfig();
             Config.ReadXml(ConfigFile);
+            string Url = Archive("race.gvl", RaceGvl);
             string NoLocations = Regex.Replace(RaceGvl, "<location .*</location>", "");
             foreach (object[] Source in new[] {
-                new object[] { "Active", Archive("race.gvl", RaceGvl), true },
-                new object[] { "Inactive", Archive("race.gvl", RaceGvl), false },
+                new object[] { "Active", Url, true },
+                new object[] { "Inactive", Url, false },
                 new object[] { "No locations", Archive("race.gvl", NoLocations), true },
                 new object[] { "No Url", "", true } })
             {
