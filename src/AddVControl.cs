@@ -114,7 +114,8 @@ namespace ReportClient
                     textBoxAVrx.Text = (string)LocConfig.Tables["AV"].Rows[i]["rx"];
                     textBoxAVry.Text = (string)LocConfig.Tables["AV"].Rows[i]["ry"];
                     textBoxAVf.Text = (string)LocConfig.Tables["AV"].Rows[i]["F"];
-                    textBoxRootXml.Text = (string)LocConfig.Tables["AV"].Rows[i]["RootXml"];
+                    // A row added with no RootXml holds a null there, shown as an empty box.
+                    textBoxRootXml.Text = Convert.ToString(LocConfig.Tables["AV"].Rows[i]["RootXml"]);
                 }
                 catch { }
 

@@ -269,7 +269,9 @@ namespace ReportClient
                 NewRow["tracecolor"] = NewNode.Attributes.GetNamedItem("tracecolor").Value;
                 Racine = MyRaceXML.SelectSingleNode("//race/boats/boat[@id = '" + NewRow["id"].ToString() + "']/name");
                 NewRow["name"] = Racine.InnerText;
-                Data.Tables["boats"].Rows.Add(NewRow);
+                // Loaded and accepted, so that a boat listed again, by a later file of the archive
+                // or a later import, is found by its id and takes the new values in its row.
+                Data.Tables["boats"].LoadDataRow(NewRow.ItemArray, true);
             }
             #endregion
 
@@ -287,7 +289,7 @@ namespace ReportClient
                 NewRow["color"] = NewNode.Attributes.GetNamedItem("color").Value;
                 NewRow["tracecolor"] = NewNode.Attributes.GetNamedItem("tracecolor").Value;
                 NewRow["name"] = NewNode.InnerText;
-                Data.Tables["Classes"].Rows.Add(NewRow);
+                Data.Tables["Classes"].LoadDataRow(NewRow.ItemArray, true);
             }
             #endregion
             #endregion
@@ -447,12 +449,14 @@ namespace ReportClient
         {
             // Uses a fixed temporary file name in WorkDir, so any copy from an earlier download is
             // removed first.
-            WebClient webClient = new WebClient();
             if (File.Exists(WorkDir + "\\Temp.gvz"))
             {
                 File.Delete(WorkDir + "\\Temp.gvz");
             }
-            webClient.DownloadFile(Uri, WorkDir + "\\Temp.gvz");
+            using (WebClient webClient = new WebClient())
+            {
+                webClient.DownloadFile(Uri, WorkDir + "\\Temp.gvz");
+            }
 
             GetGvzData(WorkDir + "\\Temp.gvz");
             if (File.Exists(WorkDir + "\\Temp.gvz"))

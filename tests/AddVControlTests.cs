@@ -45,7 +45,9 @@ namespace ReportClient.Tests
             Assert.Equal(new object[] { "Race A" }, List.Items.Cast<object>().ToArray());
             Assert.Equal(0, List.SelectedIndex);
 
-            // The new row has no RootXml of its own: the box must not keep the previous one.
+            // The new row has no RootXml of its own, as in a config whose schema gives it no
+            // default: the box must not keep the previous one.
+            AV.Columns["RootXml"].DefaultValue = DBNull.Value;
             Find<Button>(Host, "buttonAddAV").PerformClick();
             Assert.Equal(1, List.SelectedIndex);
             Assert.Equal("", RootXml.Text);

@@ -21,13 +21,16 @@ namespace ReportClient.Tests
             return Folder;
         }
 
-        /// <summary>A .gvz archive holding one entry, as a file: URI.</summary>
-        static string Archive(string EntryName, string Content)
+        /// <summary>A .gvz archive holding the content under each entry name, as a file: URI.</summary>
+        static string Archive(string Content, params string[] EntryNames)
         {
             string FileName = Path.Combine(NewFolder(), "race.gvz");
             using (ZipFile Zip = new ZipFile())
             {
-                Zip.AddEntry(EntryName, Content);
+                foreach (string EntryName in EntryNames)
+                {
+                    Zip.AddEntry(EntryName, Content);
+                }
                 Zip.Save(FileName);
             }
             return new Uri(FileName).AbsoluteUri;
@@ -45,7 +48,8 @@ namespace ReportClient.Tests
         [Fact]
         public void ImportFillsBoatsClassesAndTheChosenClassPositions()
         {
-            GeovoileClass Race = Import(Archive("race.gvl", RaceGvl), "", "Class40");
+            // Two race files list the same classes and boats: each stays one row.
+            GeovoileClass Race = Import(Archive(RaceGvl, "race.gvl", "race2.gvl"), "", "Class40");
 
             Assert.Equal(2, Race.Data.Tables["Classes"].Rows.Count);
             Assert.Equal(3, Race.Data.Tables["boats"].Rows.Count);
@@ -63,7 +67,7 @@ namespace ReportClient.Tests
         [Fact]
         public void ALaterImportAddsOnlyPointsLaterThanBoatLastPos()
         {
-            string Url = Archive("race.gvl", RaceGvl);
+            string Url = Archive(RaceGvl, "race.gvl");
             GeovoileClass First = Import(Url, "");
             Assert.Equal(3, First.Data.Tables["Boat1"].Rows.Count);
 
@@ -85,7 +89,7 @@ namespace ReportClient.Tests
             Directory.CreateDirectory(Work);
             GeovoileClass Race = new GeovoileClass("Stub", Work);
             Race.ClassFilter = "Ultim";
-            Race.GetGvzData(new Uri(Archive("../evil.gvl", RaceGvl)).LocalPath);
+            Race.GetGvzData(new Uri(Archive(RaceGvl, "../evil.gvl")).LocalPath);
 
             Assert.False(File.Exists(Path.Combine(Parent, "evil.gvl")));
             Assert.Empty(Race.Data.Tables["boats"].Rows);
@@ -97,12 +101,12 @@ namespace ReportClient.Tests
             DataSet Config = new DataSet();
             string ConfigFile = CopyConfig();
             Config.ReadXml(ConfigFile);
-            string Url = Archive("race.gvl", RaceGvl);
+            string Url = Archive(RaceGvl, "race.gvl");
             string NoLocations = Regex.Replace(RaceGvl, "<location .*</location>", "");
             foreach (object[] Source in new[] {
                 new object[] { "Active", Url, true },
                 new object[] { "Inactive", Url, false },
-                new object[] { "No locations", Archive("race.gvl", NoLocations), true },
+                new object[] { "No locations", Archive(NoLocations, "race.gvl"), true },
                 new object[] { "No Url", "", true } })
             {
                 Config.Tables["AV"].Rows.Add(Source[0], Source[1], Source[2], "");
