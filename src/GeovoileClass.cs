@@ -100,11 +100,11 @@ namespace ReportClient
 
             Data.Tables.Add("boats");
             {
-                DataColumn ClassId = new DataColumn();
-                ClassId.DataType = Type.GetType("System.Int16");
-                ClassId.ColumnName = "id";
-                Data.Tables["boats"].Columns.Add(ClassId);
-                ColKey[0] = ClassId;
+                DataColumn BoatId = new DataColumn();
+                BoatId.DataType = Type.GetType("System.Int16");
+                BoatId.ColumnName = "id";
+                Data.Tables["boats"].Columns.Add(BoatId);
+                ColKey[0] = BoatId;
                 Data.Tables["boats"].PrimaryKey =ColKey;
             }
             Data.Tables["boats"].Columns.Add("name", Type.GetType("System.String"));
@@ -116,11 +116,11 @@ namespace ReportClient
 
             LastDt = new DataTable("LastDt");
             {
-                DataColumn ClassId = new DataColumn();
-                ClassId.DataType = Type.GetType("System.Int16");
-                ClassId.ColumnName = "boatid";
-                LastDt.Columns.Add(ClassId);
-                ColKey[0] = ClassId;
+                DataColumn BoatId = new DataColumn();
+                BoatId.DataType = Type.GetType("System.Int16");
+                BoatId.ColumnName = "boatid";
+                LastDt.Columns.Add(BoatId);
+                ColKey[0] = BoatId;
                 LastDt.PrimaryKey = ColKey;
             }
             LastDt.Columns.Add("Ldt", Type.GetType("System.DateTime"));
