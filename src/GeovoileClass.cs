@@ -173,7 +173,7 @@ namespace ReportClient
                 {
                     string[] Sep = Dt.Split(',');
                     DataRow NewDt = LastDt.NewRow();
-                    NewDt["boatid"] = Sep[0].ToString();
+                    NewDt["boatid"] = Sep[0];
                     // Parses the text written by SaveLdt, so both must use the same culture for
                     // dates to round-trip.
                     NewDt["Ldt"] = DateTime.Parse(Sep[1]);
@@ -231,7 +231,7 @@ namespace ReportClient
                 if (item.Name == "name") RaceInfo.name = item.Value;
                 if (item.Name == "offsetend") RaceInfo.offsetend = Convert.ToUInt32(item.Value);
                 if (item.Name == "state") RaceInfo.state = Convert.ToInt16(item.Value);
-                if (item.Name == "timezero") RaceInfo.timezero = Convert.ToUInt32(item.Value); ;
+                if (item.Name == "timezero") RaceInfo.timezero = Convert.ToUInt32(item.Value);
             }
             Racine = MyRaceXML.SelectSingleNode("./race/factor");
             XmlAr = Racine.Attributes;
